@@ -104,7 +104,6 @@ namespace AnyWeblock {
             //
             // buttonOK
             //
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point( 60, 269 );
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size( 84, 26 );
@@ -272,19 +271,18 @@ namespace AnyWeblock {
         }
 
         private void buttonOK_Click( object sender, EventArgs e ) {
+            // The dialog closes only when the checks pass: Mono closes a modal form as soon as its
+            // DialogResult is set, so the OK button carries none of its own.
             if( this.textBoxWebsite.Text.Trim() == "" ) {
-                // Clearing DialogResult keeps the dialog open. Otherwise the OK button's own
-                // DialogResult would close it.
-                DialogResult = DialogResult.None;
                 Balloon.Error( this.textBoxWebsite, StringRes.S_BERR_NO_WEBSITE );
                 return;
             }
             if( !AppUtils.IsValidWebsite( this.textBoxWebsite.Text ) ) {
-                DialogResult = DialogResult.None;
                 Balloon.Error( this.textBoxWebsite, StringRes.S_BERR_WEBSITE );
                 return;
             }
             this.textBoxWebsite.Text = AppUtils.TrimWebsite( this.textBoxWebsite.Text );
+            DialogResult = DialogResult.OK;
         }
 
         private void listBoxSubdomains_SelectedIndexChanged( object sender, EventArgs e ) {
