@@ -111,6 +111,11 @@ public abstract class AppTest : IDisposable {
         }
     }
 
+    /// <summary>Presses the dialog's OK (accept) button.</summary>
+    public static void Ok(Form dialog) {
+        ((Button)dialog.AcceptButton).PerformClick();
+    }
+
     public static void Press(Form dialog, string button) {
         ((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
     }

@@ -6,10 +6,6 @@ using Xunit;
 /// The dialogs' own checks: a failed one keeps the dialog open and changes nothing.
 /// </summary>
 public class DialogTests : AppTest {
-    static void Ok(Form d) {
-        ((Button)d.AcceptButton).PerformClick();
-    }
-
     [Fact]
     public void BlockDialogRefusesEmptyOrInvalidNames() {
         Entry entry = Site("a.com");

@@ -39,7 +39,7 @@ public class LanguageTests : AppTest {
         using (Dialogs d = new Dialogs(l => {
             Assert.Equal(MultiLang.CurLanguage, ((FormLang)l).SelectedIndex);
             Assert.Equal("Go", ((Button)l.AcceptButton).Text);
-            ((Button)l.AcceptButton).PerformClick();
+            Ok(l);
         })) {
             Assert.Equal("ENU", MultiLang.ShowLanguagesDialog("Pick one", "Go"));
             Assert.Equal(new[] { "Pick one" }, d.Titles);

@@ -24,7 +24,7 @@ public class MainWindowTests : AppTest {
     static Action<Form> Website(string website) {
         return d => {
             d.Controls["textBoxWebsite"].Text = website;
-            ((Button)d.AcceptButton).PerformClick();
+            Ok(d);
         };
     }
 
@@ -123,7 +123,7 @@ public class MainWindowTests : AppTest {
             d.Controls["textBoxPassword"].Text = d.Controls["textBoxConfirm"].Text = "abcd";
             d.Controls["textBoxQuestion"].Text = "Pet name?";
             d.Controls["textBoxAnswer"].Text = "Rex";
-            ((Button)d.AcceptButton).PerformClick();
+            Ok(d);
         };
         using (FormMain f = Open()) {
             ToolStripItem create = Get<ToolStripItem>(f, "toolStripMenuItemCreatePass");
@@ -140,7 +140,7 @@ public class MainWindowTests : AppTest {
                 Assert.Equal("Pet name?", c.Controls["textBoxQuestion"].Text);
                 Assert.Equal("Rex", c.Controls["textBoxAnswer"].Text);
                 c.Controls["textBoxPassword"].Text = c.Controls["textBoxConfirm"].Text = "wxyz";
-                ((Button)c.AcceptButton).PerformClick();
+                Ok(c);
             }, Dialogs.Answer(DialogResult.OK))) {
                 Click(f, "toolStripMenuItemChangePass_Click");
                 Assert.Equal(StringRes.S_CHANGE_PASS, d.Titles[0]);
@@ -165,7 +165,7 @@ public class MainWindowTests : AppTest {
             ListBox backups = (ListBox)r.Controls["listBoxBackups"];
             Assert.Equal(string.Format(StringRes.S_BACKUP_NAME, AppUtils.GetBackups()[0].Value), backups.Items[0]);
             backups.SelectedIndex = 0;
-            ((Button)r.AcceptButton).PerformClick();
+            Ok(r);
         }, Dialogs.Answer(DialogResult.OK))) {
             Assert.Equal(new[] { "new.com" }, Websites(List(f)));
             Click(f, "buttonRollback_Click");
@@ -224,7 +224,7 @@ public class MainWindowTests : AppTest {
         using (new Dialogs(a => {
             foreach (Control c in a.Controls) texts += c.Text + "\n";
             Assert.NotNull(((PictureBox)a.Controls[0]).Image);
-            ((Button)a.AcceptButton).PerformClick();
+            Ok(a);
         }))
             Click(f, "buttonAbout_Click");
         foreach (string s in new[] { VerInfo.Name, VerInfo.Version, VerInfo.Date, VerInfo.Copyright,
@@ -244,7 +244,7 @@ public class MainWindowTests : AppTest {
             Press(l, "buttonLanguages");
             Assert.True(languages.Visible && !credits.Visible);
             ((FormLang)l).SelectedIndex = 0;
-            ((Button)l.AcceptButton).PerformClick();
+            Ok(l);
         }, Dialogs.Answer(DialogResult.OK))) {
             Click(f, "buttonLanguage_Click");
             Assert.Equal(StringRes.S_TITLE_INFO, d.Titles[1]);

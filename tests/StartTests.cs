@@ -36,8 +36,7 @@ public class StartTests : AppTest {
     }
 
     static Process StartProgram() {
-        Process p = Run("mono", Path.Combine(ExeDir, "AnyWeblock.exe"));
-        return p;
+        return Run("mono", Path.Combine(ExeDir, "AnyWeblock.exe"));
     }
 
     [Fact]
