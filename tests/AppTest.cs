@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using AnyUtilsLib;
 using AnyWeblock;
 using Xunit;
@@ -24,6 +25,7 @@ public abstract class AppTest : IDisposable {
     public static readonly string SettingsFile = DataDir + "settings.xml";
     public static readonly string Hosts = AppUtils.HOSTS_FILE;
     public static readonly string Opened = Path.GetTempFileName();
+    public static readonly string TestLanguage = Path.Combine(LangDir, "TST.xml");
     private static readonly bool madeSystemDir = !Directory.Exists(Hosts.Substring(0, Hosts.IndexOf("etc")));
     private readonly Dictionary<string, byte[]> saved = new Dictionary<string, byte[]>();
 
@@ -58,10 +60,23 @@ public abstract class AppTest : IDisposable {
     }
 
     public void Dispose() {
+        File.Delete(TestLanguage);
         foreach (KeyValuePair<string, byte[]> f in saved)
             if (f.Value == null) File.Delete(f.Key); else File.WriteAllBytes(f.Key, f.Value);
         if (madeSystemDir && saved[Hosts] == null)
             Directory.Delete(Hosts.Substring(0, Hosts.IndexOf("etc")), true);
+    }
+
+    /// <summary>
+    /// Writes a second language, TST, beside English: the same strings, and each window's
+    /// FormName_Control texts marked "T " and their key.
+    /// </summary>
+    public static void WriteTestLanguage() {
+        XDocument doc = XDocument.Load(Path.Combine(LangDir, "ENU.xml"));
+        foreach (XElement r in doc.Root.Elements("resources"))
+            if (r.Attribute("key").Value.StartsWith("Form"))
+                r.SetAttributeValue("value", "T " + r.Attribute("key").Value);
+        doc.Save(TestLanguage);
     }
 
     public static Entry Site(string website, bool inUse = true, params string[] subdomains) {
@@ -127,6 +142,8 @@ public abstract class AppTest : IDisposable {
 /// </summary>
 public sealed class Dialogs : IDisposable {
     public readonly List<string> Titles = new List<string>();
+    /// <summary>The texts of the message boxes, from the field where Mono keeps them.</summary>
+    public readonly List<string> Messages = new List<string>();
     private readonly Queue<Action<Form>> answers;
     private readonly Dictionary<Form, int> seen = new Dictionary<Form, int>();
     private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -144,6 +161,8 @@ public sealed class Dialogs : IDisposable {
                 if (!seen.ContainsKey(f)) {
                     seen[f] = ticks;
                     Titles.Add(f.Text);
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null) Messages.Add((string)text.GetValue(f));
                     (this.answers.Count > 0 ? this.answers.Dequeue() : Answer(DialogResult.Cancel))(f);
                 } else if (ticks - seen[f] == 20) {
                     Titles.Add("still open: " + f.Text);

@@ -1,6 +1,8 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using AnyUtilsLib;
 using AnyWeblock;
 using Xunit;
@@ -25,13 +27,25 @@ public class LanguageTests : AppTest {
     }
 
     [Fact]
-    public void EnglishHasEveryStringAndTranslatesEveryWindow() {
+    public void EnglishHasEveryStringAndEachWindowShowsTheLoadedLanguage() {
         foreach (FieldInfo field in typeof(StringRes).GetFields())
             Assert.NotEmpty(MultiLang.GetResource(field.Name));
-        // Each window translates itself when made, and stops at the first missing key.
+        WriteTestLanguage();
+        MultiLang.Initialize(LangDir, "TST");
+        XElement[] keys = XDocument.Load(TestLanguage).Root.Elements("resources").ToArray();
+        // Each window translates itself when made: every FormName_Control key shows on its control.
         foreach (Form f in new Form[] { new FormMain(), new FormLogin(), new FormBlock(),
-            new FormPassword(), new FormImport(), new FormRollBack() })
+            new FormPassword(), new FormImport(), new FormRollBack() }) {
+            int shown = 0;
+            foreach (XElement r in keys) {
+                string key = r.Attribute("key").Value;
+                if (!key.StartsWith(f.Name + "_")) continue;
+                Assert.Equal("T " + key, f.Controls.Find(key.Substring(f.Name.Length + 1), true)[0].Text);
+                shown++;
+            }
+            Assert.NotEqual(0, shown);
             f.Dispose();
+        }
     }
 
     [Fact]

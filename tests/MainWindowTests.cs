@@ -117,6 +117,50 @@ public class MainWindowTests : AppTest {
         Assert.Equal(new[] { "a.com", "b.com" }, Websites(saved));
     }
 
+    /// <summary>
+    /// Answers Mono's file dialog as a user does: types the name and presses its accept button, once
+    /// the dialog is up and the answerer has returned, so that a box the press opens is answered too.
+    /// </summary>
+    static Action<Form> FileName(string file) {
+        return d => d.BeginInvoke((Action)(() => {
+            foreach (Control c in d.Controls)
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                    c.Text = file;
+            Ok(d);
+        }));
+    }
+
+    [Fact]
+    public void ExportSavesTheListWhereTheSaveDialogSaysAndTellsTheCount() {
+        SaveList(Site("a.com"), Site("b.com", false, "www"));
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+        using (FormMain f = Open())
+        using (Dialogs d = new Dialogs(FileName(file), Dialogs.Answer(DialogResult.OK))) {
+            Click(f, "buttonExport_Click");
+            Assert.Equal(new[] { string.Format(StringRes.S_INFO_EXPORTED, 2) }, d.Messages);
+        }
+        BlockList saved = new BlockList();
+        saved.Load(file, false);
+        File.Delete(file);
+        Assert.Equal(new[] { "a.com", "b.com" }, Websites(saved));
+        Assert.Equal(new[] { "www" }, saved[1].Subdomains);
+    }
+
+    [Fact]
+    public void ImportAddsTheOpenedTextListAndTellsTheCount() {
+        SaveList(Site("keep.org"));
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "foo.com notasite bar.net");
+        using (FormMain f = Open())
+        using (Dialogs d = new Dialogs(Ok, FileName(file), Dialogs.Answer(DialogResult.OK))) {
+            Click(f, "buttonImport_Click");
+            Assert.Equal(new[] { string.Format(StringRes.S_INFO_IMPORTED, 2) }, d.Messages);
+            Assert.Equal(new[] { "keep.org", "foo.com", "bar.net" }, Websites(List(f)));
+            Assert.Equal(3, View(f).VirtualListSize);
+        }
+        File.Delete(file);
+    }
+
     [Fact]
     public void PasswordMenuCreatesChangesAndRemovesThePassword() {
         Action<Form> fill = d => {
@@ -146,6 +190,11 @@ public class MainWindowTests : AppTest {
                 Assert.Equal(StringRes.S_CHANGE_PASS, d.Titles[0]);
             }
             Assert.True(Security.Authenticate("wxyz"));
+            using (Dialogs d = new Dialogs(Dialogs.Answer(DialogResult.No))) {
+                Click(f, "toolStripMenuItemRemovePass_Click");
+                Assert.Equal(new[] { StringRes.S_QRY_REMOVE_PASS }, d.Messages);
+            }
+            Assert.True(Security.HasPassword);
             using (new Dialogs(Dialogs.Answer(DialogResult.Yes), Dialogs.Answer(DialogResult.OK)))
                 Click(f, "toolStripMenuItemRemovePass_Click");
             Assert.False(Security.HasPassword);
@@ -196,7 +245,7 @@ public class MainWindowTests : AppTest {
                 server.WaitForExit();
                 using (Dialogs d = new Dialogs(Dialogs.Answer(DialogResult.OK))) {
                     Click(f, "buttonUpdate_Click");
-                    Assert.Equal(new[] { StringRes.S_TITLE_ERR }, d.Titles);
+                    Assert.Equal(new[] { StringRes.S_ERR_UPDATE }, d.Messages);
                 }
             }
         } finally {
@@ -234,6 +283,8 @@ public class MainWindowTests : AppTest {
 
     [Fact]
     public void LanguagesStoresTheChosenLanguageForTheNextStart() {
+        WriteTestLanguage();
+        MultiLang.Initialize(LangDir, "ENU");
         using (FormMain f = Open())
         using (Dialogs d = new Dialogs(l => {
             Control languages = l.Controls["listBoxLanguages"], credits = l.Controls["listBoxCredits"];
@@ -243,13 +294,17 @@ public class MainWindowTests : AppTest {
             Assert.Equal("Jane Doe (Romanian)", ((ListBox)credits).Items[0]);
             Press(l, "buttonLanguages");
             Assert.True(languages.Visible && !credits.Visible);
-            ((FormLang)l).SelectedIndex = 0;
+            ((FormLang)l).SelectedIndex = ((ListBox)languages).Items.IndexOf("TST");
             Ok(l);
         }, Dialogs.Answer(DialogResult.OK))) {
             Click(f, "buttonLanguage_Click");
-            Assert.Equal(StringRes.S_TITLE_INFO, d.Titles[1]);
+            Assert.Equal(StringRes.S_INFO_LANGUAGE_CHANGED, d.Messages[0]);
         }
-        Assert.Equal("ENU", Settings.LanguageCode);
+        Assert.Equal("TST", Settings.LanguageCode);
+        AppUtils.SaveSettings();
+        AppUtils.LoadSettings();
+        using (FormBlock b = new FormBlock())
+            Assert.Equal("T FormBlock_buttonOK", ((Button)b.AcceptButton).Text);
     }
 
     [Fact]

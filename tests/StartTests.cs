@@ -69,15 +69,24 @@ public class StartTests : AppTest {
     }
 
     [Fact]
-    public void TheCallReachesTheFirstWindow() {
+    public void TheCallRestoresTheMinimisedFirstWindow() {
         string file = Path.GetTempFileName();
         SingleApp app = new SingleApp("AnyWeblock.Tests.3", file);
-        using (WatchedMain f = new WatchedMain()) {
-            f.Show();
-            app.StoreCallbackHandle(f.Handle);
-            new SingleApp("AnyWeblock.Tests.4", file).InformFirstInstance();
-            Assert.True(WaitFor(() => f.Calls == 1));
-            Assert.Equal(FormWindowState.Normal, f.WindowState);
+        // A window is minimised only under a window manager; where one runs already, this one ends.
+        Process wm = Run("openbox", "");
+        try {
+            using (WatchedMain f = new WatchedMain()) {
+                f.Show();
+                app.StoreCallbackHandle(f.Handle);
+                Assert.True(WaitFor(() => {
+                    f.WindowState = FormWindowState.Minimized;
+                    return f.WindowState == FormWindowState.Minimized;
+                }));
+                new SingleApp("AnyWeblock.Tests.4", file).InformFirstInstance();
+                Assert.True(WaitFor(() => f.Calls == 1 && f.WindowState == FormWindowState.Normal));
+            }
+        } finally {
+            if (!wm.HasExited) wm.Kill();
         }
     }
 
@@ -120,9 +129,9 @@ public class StartTests : AppTest {
             Click(l, "buttonOK_Click");
             Assert.Equal(new[] { StringRes.S_TITLE_INFO }, d.Titles);
             Assert.False(Security.HasPassword);
-            foreach (Form f in Application.OpenForms)
-                if (f is FormMain) { f.Close(); return; }
-            Assert.True(false, "no main window");
+            FormMain m = Get<FormMain>(l, "frmMain");
+            Assert.True(m.Visible);
+            m.Close();
         }
     }
 

@@ -78,7 +78,8 @@ namespace AnyWeblock {
 
             if (Security.RemovePassword()) {
                 MsgBox.Info(StringRes.S_INFO_PASS_FORGOT);
-                new FormMain().Show();
+                this.frmMain = new FormMain();
+                this.frmMain.Show();
             }
             else {
                 MsgBox.Error(StringRes.S_ERR_SECURITY);
