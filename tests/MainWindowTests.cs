@@ -130,18 +130,31 @@ public class MainWindowTests : AppTest {
         }));
     }
 
+    /// <summary>
+    /// Opens the form's file dialog in a new empty folder and gives the path of a file there. Mono's
+    /// dialog hangs when its accept button is pressed while it still makes thumbnails of the images
+    /// in the folder it shows, such as the one it last showed.
+    /// </summary>
+    static string InNewFolder(FormMain f, string dialog, string file) {
+        string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        Get<FileDialog>(f, dialog).InitialDirectory = dir;
+        return Path.Combine(dir, file);
+    }
+
     [Fact]
     public void ExportSavesTheListWhereTheSaveDialogSaysAndTellsTheCount() {
         SaveList(Site("a.com"), Site("b.com", false, "www"));
-        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
-        using (FormMain f = Open())
-        using (Dialogs d = new Dialogs(FileName(file), Dialogs.Answer(DialogResult.OK))) {
-            Click(f, "buttonExport_Click");
-            Assert.Equal(new[] { string.Format(StringRes.S_INFO_EXPORTED, 2) }, d.Messages);
+        string file;
+        using (FormMain f = Open()) {
+            file = InNewFolder(f, "saveFileDialog", "list.xml");
+            using (Dialogs d = new Dialogs(FileName(file), Dialogs.Answer(DialogResult.OK))) {
+                Click(f, "buttonExport_Click");
+                Assert.Equal(new[] { string.Format(StringRes.S_INFO_EXPORTED, 2) }, d.Messages);
+            }
         }
         BlockList saved = new BlockList();
         saved.Load(file, false);
-        File.Delete(file);
+        Directory.Delete(Path.GetDirectoryName(file), true);
         Assert.Equal(new[] { "a.com", "b.com" }, Websites(saved));
         Assert.Equal(new[] { "www" }, saved[1].Subdomains);
     }
@@ -149,16 +162,18 @@ public class MainWindowTests : AppTest {
     [Fact]
     public void ImportAddsTheOpenedTextListAndTellsTheCount() {
         SaveList(Site("keep.org"));
-        string file = Path.GetTempFileName();
-        File.WriteAllText(file, "foo.com notasite bar.net");
-        using (FormMain f = Open())
-        using (Dialogs d = new Dialogs(Ok, FileName(file), Dialogs.Answer(DialogResult.OK))) {
-            Click(f, "buttonImport_Click");
-            Assert.Equal(new[] { string.Format(StringRes.S_INFO_IMPORTED, 2) }, d.Messages);
-            Assert.Equal(new[] { "keep.org", "foo.com", "bar.net" }, Websites(List(f)));
-            Assert.Equal(3, View(f).VirtualListSize);
+        string file;
+        using (FormMain f = Open()) {
+            file = InNewFolder(f, "openFileDialog", "list.txt");
+            File.WriteAllText(file, "foo.com notasite bar.net");
+            using (Dialogs d = new Dialogs(Ok, FileName(file), Dialogs.Answer(DialogResult.OK))) {
+                Click(f, "buttonImport_Click");
+                Assert.Equal(new[] { string.Format(StringRes.S_INFO_IMPORTED, 2) }, d.Messages);
+                Assert.Equal(new[] { "keep.org", "foo.com", "bar.net" }, Websites(List(f)));
+                Assert.Equal(3, View(f).VirtualListSize);
+            }
         }
-        File.Delete(file);
+        Directory.Delete(Path.GetDirectoryName(file), true);
     }
 
     [Fact]
