@@ -290,7 +290,10 @@ namespace AnyWeblock {
                     File.Copy( BLOCK_LIST_FILE, full + EXT_XML );
                 }
             } catch( Exception ) {
-                
+                // No backup is made: a .cfg without its .xml could not be restored, and the caller
+                // must not go on as if the backup existed.
+                File.Delete( full + EXT_CFG );
+                throw;
             }
         }
 

@@ -196,6 +196,9 @@ namespace AnyWeblock
             }
 
             this.listView.VirtualListSize = this.blockList.Count;
+            // The entries after each removed one have moved up, so the old selection indices no
+            // longer mean the entries the user selected.
+            this.listView.SelectedIndices.Clear();
             this.listView.Refresh();
             UpdateButtons();
             this.changed = true;

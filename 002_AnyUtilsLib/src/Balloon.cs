@@ -4,12 +4,13 @@ namespace AnyUtilsLib
 {
     /// <summary>
     /// Static helper: each call creates a new balloon ToolTip for the given control, with the title
-    /// and icon set before it is shown.
+    /// and icon set before it is shown, and disposes the one the call before created.
     /// </summary>
     public static class Balloon
     {
         private static string TITLE_ERROR = "Error";
         private static string TITLE_INFO = "Information";
+        private static ToolTip lastTip;
 
         /// <summary>
         /// Only later calls pick up the new titles; balloons already shown keep theirs.
@@ -24,7 +25,9 @@ namespace AnyUtilsLib
         // примочку и активировать ее через Active=true (!).
         private static ToolTip CreateToolTip()
         {
-            ToolTip tip = new ToolTip();
+            if (lastTip != null)
+                lastTip.Dispose();
+            ToolTip tip = lastTip = new ToolTip();
 
             tip.IsBalloon = true;
 
@@ -64,7 +67,9 @@ namespace AnyUtilsLib
             // Странно, но именно такой способ правильно позиционирует
             // примочку относительно переданного контрола.
             tip.Show(text, c, c.Width / 2, c.Height / 2, 1000);
-            // The second Show, again at the control's centre, keeps the balloon up for 5000 ms.
+            // As in Error, the first Show runs while the tip is inactive; the second, active and
+            // again at the control's centre, keeps the balloon up for 5000 ms.
+            tip.Active = true;
             tip.Show(text, c, c.Width / 2, c.Height / 2, 5000);
         }
 

@@ -26,11 +26,11 @@ namespace AnyUtilsLib
 			XmlSerializer x = new XmlSerializer(type);
 			// Throws if the file is missing; the caller handles the first run with no saved
 			// configuration.
-			TextReader r = new StreamReader(filename);
-			// The result must be cast to the requested type.
-			Object o = x.Deserialize(r);
-			r.Close();
-			return o;
+			using (TextReader r = new StreamReader(filename))
+			{
+				// The result must be cast to the requested type.
+				return x.Deserialize(r);
+			}
 		}
 	}
 }

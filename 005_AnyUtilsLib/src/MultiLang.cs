@@ -151,15 +151,17 @@ namespace AnyUtilsLib
         /// </summary>
         public static string ShowLanguagesDialog(string formText, string buttonText)
         {
-            FormLang frm = new FormLang();
-            frm.Text = formText;
-            frm.ButtonText = buttonText;
-            for (int i = 0; i < codes.Length; i++)
-                frm.AddLanguage(GetDisplayName(i));
-            frm.SelectedIndex = CurLanguage;
-            if (frm.ShowDialog() == DialogResult.OK)
-                 return GetLanguageCode(frm.SelectedIndex);
-            else return null;     
+            using (FormLang frm = new FormLang())
+            {
+                frm.Text = formText;
+                frm.ButtonText = buttonText;
+                for (int i = 0; i < codes.Length; i++)
+                    frm.AddLanguage(GetDisplayName(i));
+                frm.SelectedIndex = CurLanguage;
+                if (frm.ShowDialog() == DialogResult.OK)
+                     return GetLanguageCode(frm.SelectedIndex);
+                else return null;     
+            }
         }       
     }
 }
