@@ -41,6 +41,10 @@ public class RuleTests : AppTest {
         Assert.Equal(4, other.Load(xml, false));
         Assert.Equal(Websites(list), Websites(other));
         Assert.Equal(new[] { "www" }, other[1].Subdomains);
+        // A file that is not a list fails to load and leaves the list as it was.
+        File.WriteAllText(xml, "<BlockList><entry website=");
+        Assert.ThrowsAny<InvalidOperationException>(() => other.Load(xml, false));
+        Assert.Equal(Websites(list), Websites(other));
     }
 
     [Fact]

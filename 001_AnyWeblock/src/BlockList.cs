@@ -69,7 +69,6 @@ namespace AnyWeblock {
         /// <param name="append">Whether to append to this object</param>
         /// <returns>The number of items loaded.</returns>
         public int Load( string filename, bool append ) {
-            if( !append ) entries.Clear();
             BlockList loads;
             if( Path.GetExtension( filename ).ToLower() == ".xml" ) {
                 loads = ( BlockList )ObjectPersist.ReadConfig(
@@ -102,6 +101,8 @@ namespace AnyWeblock {
                     }
                 }
             }
+            // Cleared only now, so a file that fails to load leaves the list as it was.
+            if( !append ) entries.Clear();
             entries.AddRange( loads.entries );
             return loads.Count;
         }
