@@ -11,5 +11,5 @@ python3 "$here/stubs/webserver.py" "$port" &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
 export http_proxy="http://127.0.0.1:$port/"
-exe="$here/001_AnyWeblock/bin/Debug/net48/AnyWeblock.exe"
+exe="$here/AnyWeblock/bin/Debug/net48/AnyWeblock.exe"
 if [ -n "$DISPLAY" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi
