@@ -7,7 +7,7 @@ using AnyUtilsLib;
 
 namespace AnyWeblock {
     static class AppUtils {
-        public const string MUTEXT_NAME = "AnyUtils.AnyWeblock.Mutex.Name";
+        public const string MUTEX_NAME = "AnyUtils.AnyWeblock.Mutex.Name";
         public const string HOME_URL = "http://www.vendor.example/";
         public const string UPDATE_URL = "http://www.vendor.example/update/anyweblock.xml";
         public const string PRODUCT_URL = "http://www.vendor.example/anyweblock.php";

@@ -88,7 +88,7 @@ namespace AnyWeblock {
         }
 
         protected override void WndProc (ref Message m) {
-            if (m.Msg == 37269) {
+            if (m.Msg == SingleApp.WM_SHOWFIRSTINSTANCE) {
                 if (frmMain != null)
                     AppUtils.RestoreForm(frmMain);
                 else

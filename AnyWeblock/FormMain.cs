@@ -460,7 +460,7 @@ namespace AnyWeblock
             {
                 ProductInfo productInfo;
                 // A null result means no newer version, so this is not treated as an error.
-                productInfo = UpdateChecker.Check(VerInfo.Version, "http://www.vendor.example/update/anyweblock.xml");
+                productInfo = UpdateChecker.Check(VerInfo.Version, AppUtils.UPDATE_URL);
 
                 if (productInfo == null)
                 {
@@ -471,7 +471,7 @@ namespace AnyWeblock
                     if (MsgBox.Query(StringRes.S_INFO_NEW_VERSION, 
                                             productInfo.Version, productInfo.Date) == true)
                     {
-                        CommUtils.OpenWebPage("http://www.vendor.example/anyweblock.php");
+                        CommUtils.OpenWebPage(AppUtils.PRODUCT_URL);
                     }
                 }
             }
@@ -528,12 +528,12 @@ namespace AnyWeblock
 
         private void buttonHelp_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/emanual/anyweblock/index.htm");
+            CommUtils.OpenWebPage(AppUtils.MANUAL_URL);
         }
 
         private void buttonWebsite_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/");
+            CommUtils.OpenWebPage(AppUtils.HOME_URL);
         }
 
         private void buttonAbout_Click(object sender, EventArgs e)
@@ -549,9 +549,9 @@ namespace AnyWeblock
             AboutBox.Version = VerInfo.Version;
             AboutBox.Date = VerInfo.Date;
             AboutBox.Copyright = VerInfo.Copyright;
-            AboutBox.WebsiteText = "http://www.vendor.example/";
-            AboutBox.WebsiteURL = "http://www.vendor.example/";
-            AboutBox.DonationURL = "http://www.vendor.example/donate.php";
+            AboutBox.WebsiteText = AppUtils.HOME_URL;
+            AboutBox.WebsiteURL = AppUtils.HOME_URL;
+            AboutBox.DonationURL = AppUtils.DONATION_URL;
             AboutBox.Logo = Properties.Resources.BMP_LOGO;
             AboutBox.ShowDialog();
         }
@@ -560,7 +560,7 @@ namespace AnyWeblock
         {
             // For this message id the form is restored. The message is still passed to base so
             // default handling runs.
-            if (m.Msg == 37269)
+            if (m.Msg == SingleApp.WM_SHOWFIRSTINSTANCE)
                 AppUtils.RestoreForm(this);
 
             base.WndProc(ref m);
@@ -585,7 +585,7 @@ namespace AnyWeblock
                                         StringRes.S_LANG_BUTTON_LANG, 
                                         StringRes.S_LANG_BUTTON_CREDITS, 
                                         StringRes.S_LANG_LINKLABEL_TRANSLATE);
-            LangBox.HelpTranslateURL = "http://www.vendor.example/translate.php";
+            LangBox.HelpTranslateURL = AppUtils.TRANSLATE_URL;
             LangBox.FillCredits(new string[] { 
             "Jane Doe (Romanian)" });
 
@@ -647,7 +647,7 @@ namespace AnyWeblock
 
         private void pictureBoxDonation_Click(object sender, EventArgs e)
         {
-            CommUtils.OpenWebPage("http://www.vendor.example/donate.php");
+            CommUtils.OpenWebPage(AppUtils.DONATION_URL);
         }
 
         private void toolStripMenuItemCheckSel_Click(object sender, EventArgs e)

@@ -9,7 +9,7 @@ namespace AnyWeblock {
 
         [STAThread]
         static void Main () {
-            SingleApp app = new SingleApp("AnyUtils.AnyWeblock.Mutex.Name", AppUtils.SINGLE_APP_FILE);
+            SingleApp app = new SingleApp(AppUtils.MUTEX_NAME, AppUtils.SINGLE_APP_FILE);
             if (!app.IsFirstInstance) {
                 app.InformFirstInstance();
                 return;

@@ -63,7 +63,7 @@ public class StartTests : AppTest {
     class WatchedMain : FormMain {
         public int Calls;
         protected override void WndProc(ref Message m) {
-            if (m.Msg == 37269) Calls++;
+            if (m.Msg == SingleApp.WM_SHOWFIRSTINSTANCE) Calls++;
             base.WndProc(ref m);
         }
     }
