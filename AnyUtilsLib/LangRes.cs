@@ -32,7 +32,7 @@ namespace AnyUtilsLib
         /// size and style.
         /// </summary>
         [XmlElement("font")]
-        public XmlSerializableFont XmlMyFont
+        public XmlSerializableFont XmlFont
         {
             get { return XmlSerializableFont.FromFont(font); }
             set { font = value.ToFont(); }

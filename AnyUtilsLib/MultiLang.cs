@@ -110,10 +110,10 @@ namespace AnyUtilsLib
         /// </summary>
         public static string GetResource(string resName)
         {
-            string defVal = langRes.GetResource(resName);
+            string value = langRes.GetResource(resName);
             foreach (KeyValuePair<string, string> kvp in macros)
-                defVal = defVal.Replace(kvp.Key, kvp.Value);
-            return defVal;
+                value = value.Replace(kvp.Key, kvp.Value);
+            return value;
         }
 
         /// <summary>

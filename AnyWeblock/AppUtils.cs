@@ -179,10 +179,10 @@ namespace AnyWeblock {
             bool original_file_exists = File.Exists( HOSTS_FILE );
             // Read-only and system attributes are cleared so the file can be overwritten. They are
             // put back afterwards only if they were cleared here.
-            bool rorem = original_file_exists
+            bool readOnlyRemoved = original_file_exists
                 ? FileAttrOp.RemoveAttribute( HOSTS_FILE, FileAttributes.ReadOnly )
                 : false;
-            bool sysrem = original_file_exists
+            bool systemRemoved = original_file_exists
                 ? FileAttrOp.RemoveAttribute( HOSTS_FILE, FileAttributes.System )
                 : false;
             try {
@@ -195,8 +195,8 @@ namespace AnyWeblock {
                     file.Close();
                 }
             } finally {
-                if( rorem ) FileAttrOp.AddAttribute( HOSTS_FILE, FileAttributes.ReadOnly );
-                if( sysrem ) FileAttrOp.AddAttribute( HOSTS_FILE, FileAttributes.System );
+                if( readOnlyRemoved ) FileAttrOp.AddAttribute( HOSTS_FILE, FileAttributes.ReadOnly );
+                if( systemRemoved ) FileAttrOp.AddAttribute( HOSTS_FILE, FileAttributes.System );
             }
         }
 

@@ -78,12 +78,12 @@ namespace AnyWeblock {
         /// Example: "www, mail". Returns an empty string when there are no subdomains.
         /// </summary>
         public string SubdomainsToString() {
-            string subdomains = "";
+            string text = "";
             for( int i = 0; i < Count; i++ ) {
-                subdomains += this.subdomains[i];
-                if( i < Count - 1 ) { subdomains += ", "; }
+                text += this.subdomains[i];
+                if( i < Count - 1 ) { text += ", "; }
             }
-            return subdomains;
+            return text;
         }
     }
 }

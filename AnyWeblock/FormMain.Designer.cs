@@ -41,7 +41,7 @@ namespace AnyWeblock
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemCheckSel = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemUncheckSel = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemSelAll = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemClearSel = new System.Windows.Forms.ToolStripMenuItem();
             this.imageListState = new System.Windows.Forms.ImageList(this.components);
@@ -132,7 +132,7 @@ namespace AnyWeblock
             this.toolStripSeparator1,
             this.toolStripMenuItemCheckSel,
             this.toolStripMenuItemUncheckSel,
-            this.toolStripMenuItem6,
+            this.toolStripSeparator2,
             this.toolStripMenuItemSelAll,
             this.toolStripMenuItemClearSel});
             this.contextMenuStripListView.Name = "contextMenuStripListView";
@@ -172,10 +172,10 @@ namespace AnyWeblock
             this.toolStripMenuItemUncheckSel.Text = "Uncheck selected";
             this.toolStripMenuItemUncheckSel.Click += new System.EventHandler(this.toolStripMenuItemUncheckSel_Click);
             // 
-            // toolStripMenuItem6
+            // toolStripSeparator2
             // 
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Size = new System.Drawing.Size(129, 6);
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(129, 6);
             // 
             // toolStripMenuItemSelAll
             // 
@@ -606,7 +606,7 @@ namespace AnyWeblock
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemCheckSel;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemUncheckSel;
 		private System.Windows.Forms.PictureBox pictureBoxDonation;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSelAll;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemClearSel;
     }

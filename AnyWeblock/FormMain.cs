@@ -538,22 +538,22 @@ namespace AnyWeblock
 
         private void buttonAbout_Click(object sender, EventArgs e)
         {
-            AboutBox AboutBox = new AboutBox();
-            AboutBox.Translate(StringRes.S_ABOUT_TEXT, 
+            AboutBox aboutBox = new AboutBox();
+            aboutBox.Translate(StringRes.S_ABOUT_TEXT, 
                                         StringRes.S_ABOUT_VERSION, 
                                         StringRes.S_ABOUT_DATE, 
                                         StringRes.S_ABOUT_COPYRIGHT, 
                                         StringRes.S_ABOUT_WEBSITE, 
                                         StringRes.S_ABOUT_WARNING, 
                                         StringRes.S_ABOUT_BUTTON_OK);
-            AboutBox.Version = VerInfo.Version;
-            AboutBox.Date = VerInfo.Date;
-            AboutBox.Copyright = VerInfo.Copyright;
-            AboutBox.WebsiteText = AppUtils.HOME_URL;
-            AboutBox.WebsiteURL = AppUtils.HOME_URL;
-            AboutBox.DonationURL = AppUtils.DONATION_URL;
-            AboutBox.Logo = Properties.Resources.BMP_LOGO;
-            AboutBox.ShowDialog();
+            aboutBox.Version = VerInfo.Version;
+            aboutBox.Date = VerInfo.Date;
+            aboutBox.Copyright = VerInfo.Copyright;
+            aboutBox.WebsiteText = AppUtils.HOME_URL;
+            aboutBox.WebsiteURL = AppUtils.HOME_URL;
+            aboutBox.DonationURL = AppUtils.DONATION_URL;
+            aboutBox.Logo = Properties.Resources.BMP_LOGO;
+            aboutBox.ShowDialog();
         }
 
         protected override void WndProc(ref Message m)
@@ -579,20 +579,20 @@ namespace AnyWeblock
 
         private void buttonLanguage_Click(object sender, EventArgs e)
         {
-            LangBox LangBox = new LangBox();
-            LangBox.Translate(StringRes.S_LANG_TEXT, 
+            LangBox langBox = new LangBox();
+            langBox.Translate(StringRes.S_LANG_TEXT, 
                                         StringRes.S_LANG_BUTTON_OK, 
                                         StringRes.S_LANG_BUTTON_LANG, 
                                         StringRes.S_LANG_BUTTON_CREDITS, 
                                         StringRes.S_LANG_LINKLABEL_TRANSLATE);
-            LangBox.HelpTranslateURL = AppUtils.TRANSLATE_URL;
-            LangBox.FillCredits(new string[] { 
+            langBox.HelpTranslateURL = AppUtils.TRANSLATE_URL;
+            langBox.FillCredits(new string[] { 
             "Jane Doe (Romanian)" });
 
             // Only the stored language code changes here; the open form is not re-translated.
-            if (LangBox.ShowDialog() == DialogResult.OK)
+            if (langBox.ShowDialog() == DialogResult.OK)
             {
-                Settings.LanguageCode = MultiLang.GetLanguageCode(LangBox.SelectedLanguage);
+                Settings.LanguageCode = MultiLang.GetLanguageCode(langBox.SelectedLanguage);
                 MsgBox.Info(StringRes.S_INFO_LANGUAGE_CHANGED);
             }
         }

@@ -106,11 +106,11 @@ namespace AnyWeblock {
         }
 
         public static bool IsAnswerCorrect (string answer) {
-            string temp = GetAnswer();
-            if (temp == null)
+            string storedAnswer = GetAnswer();
+            if (storedAnswer == null)
                 return false;
             else
-                return answer.Trim().ToUpper() == temp.ToUpper();
+                return answer.Trim().ToUpper() == storedAnswer.ToUpper();
         }
 
         public static string GetQuestion () {
@@ -120,8 +120,8 @@ namespace AnyWeblock {
                 string strQuestion = file.ReadLine();
                 file.Close();
 
-                string temp = Encoding.UTF8.GetString(Convert.FromBase64String(strQuestion));
-                return temp.Substring(PREFIX_QUESTION.Length);
+                return Encoding.UTF8.GetString(Convert.FromBase64String(strQuestion))
+                    .Substring(PREFIX_QUESTION.Length);
             }
             catch (Exception) {
                 return null;
@@ -136,8 +136,8 @@ namespace AnyWeblock {
                 string strAnswer = file.ReadLine();
                 file.Close();
 
-                string temp = Encoding.UTF8.GetString(Convert.FromBase64String(strAnswer));
-                return temp.Substring(PREFIX_ANSWER.Length);
+                return Encoding.UTF8.GetString(Convert.FromBase64String(strAnswer))
+                    .Substring(PREFIX_ANSWER.Length);
             }
             catch (Exception) {
                 return null;

@@ -9,7 +9,7 @@ using AnyWeblock;
 using Xunit;
 
 /// <summary>
-/// The jobs started from the main window, run through its own handlers.
+/// What the main window starts, run through its own handlers.
 /// </summary>
 public class MainWindowTests : AppTest {
     static FormMain Open() {

@@ -7,7 +7,7 @@ using AnyWeblock;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: hosts block, list files, website names, backups, password,
+/// The rules the program rests on: hosts block, list files, website names, backups, password,
 /// settings and the update check.
 /// </summary>
 public class RuleTests : AppTest {
